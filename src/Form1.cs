@@ -74,13 +74,13 @@ namespace NORRIZO
         string pLIMIT_MSG = "최고가";
 
         //API 도메인
-        string pVALUE_API_DOMAIN = "https://api.bidservice.example/bid2/";
+        string pVALUE_API_DOMAIN = NORRIZO.Properties.Settings.Default.SET_API_DOMAIN;
 
         //사이트URL
         string pVALUE_SITE_URL = "";
 
         //순위체크 도메인
-        string pVALUE_NV_URL = "http://rank2.rankcheck.example/kw/";
+        string pVALUE_NV_URL = NORRIZO.Properties.Settings.Default.SET_NV_URL;
 
         //프로그램 버젼
         string pVALUE_VERSION = "";
@@ -352,7 +352,7 @@ namespace NORRIZO
                                 // Columns follow eLIST_SITE. The number is the row's 1-based
                                 // position in the argument, counting non-group rows too, and 동기화
                                 // "1" marks the group for sync.
-                                string[] mLIST = new string[] { null, (i + 1).ToString(), mCAMP_NAME, mSITE_URL, mGROUP_NAME, "1", mCAMP_ID, mGROUP_ID };
+                                string[] mLIST = new string[] { null, (i + 1).ToString(), mCAMP_NAME, mSITE_URL, mGROUP_NAME, "1", mCAMP_ID, mGROUP_ID, null, "" };
                                 D_GRID_SITE.AddItem(mLIST);
                             }
                         }
@@ -2042,7 +2042,7 @@ namespace NORRIZO
                 this.D_PN_RANK.BringToFront();
                 this.D_RANK_KEYWORD.Text = pKEYWORD;
 
-                string mURL = "http://rank2.rankcheck.example/log/show_rank_json.php?kw=" + pKEYWORD;
+                string mURL = NORRIZO.Properties.Settings.Default.SET_RANK_LOG_URL + pKEYWORD;
                 string mHTML = gBASE_CLASS.gmHTTP_REQUEST_GET(mURL);
 
                 this.D_TEXT_RANK.Text = "";
@@ -3236,7 +3236,7 @@ namespace NORRIZO
         private void I_NV_PW_KeyDown(object sender, KeyEventArgs e)
         {
             // Enter in the password box submits the login.
-            if (e.KeyCode.ToString() == "Return")
+            if (e.KeyCode == Keys.Return)
             {
                 pmNAVER_API_LOGIN();                
             }

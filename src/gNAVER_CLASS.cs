@@ -31,7 +31,7 @@ namespace NORRIZO
                 string cmHTML;
                 // recordSize=1001 caps the result at 1001 campaigns, and this method makes a
                 // single request with no paging.
-                string cmURL = "https://demo.searchad.naver.com/api/ncc/campaigns?recordSize=1001";
+                string cmURL = Properties.Settings.Default.SET_SEARCHAD_URL + "/api/ncc/campaigns?recordSize=1001";
                 string cmPOST_DATA = "";
 
                 System.Text.ASCIIEncoding cmENCODING = new System.Text.ASCIIEncoding();
@@ -97,7 +97,7 @@ namespace NORRIZO
                 string cmHTML;
                 // iGROUP_CODE goes into the query without encoding. recordSize=1001 caps one
                 // response at 1001 keywords, and nothing here requests a further page.
-                string cmURL = "https://demo.searchad.naver.com/api/ncc/keywords?nccAdgroupId=" + iGROUP_CODE
+                string cmURL = Properties.Settings.Default.SET_SEARCHAD_URL + "/api/ncc/keywords?nccAdgroupId=" + iGROUP_CODE
                              + "&recordSize=1001";
 
                 string cmPOST_DATA = "";
@@ -160,9 +160,9 @@ namespace NORRIZO
                     // "PL" picks the PC channel, and iREG is used only there. Any other value,
                     // including null, picks the mobile channel with an empty regionalCode.
                     if (iPC_MOBILE == "PL")
-                    { cmURL = "https://demo.searchad.naver.com/api/ncc/keywords/preview?keyword=" + iKEYWORD_NAME + "&regionalCode=" + iREG + "&channelAlias=naver.search.pc.pl"; }
+                    { cmURL = Properties.Settings.Default.SET_SEARCHAD_URL + "/api/ncc/keywords/preview?keyword=" + iKEYWORD_NAME + "&regionalCode=" + iREG + "&channelAlias=naver.search.pc.pl"; }
                     else
-                    { cmURL = "https://demo.searchad.naver.com/api/ncc/keywords/preview?keyword=" + iKEYWORD_NAME + "&regionalCode=&channelAlias=mnaver.tab.m.all"; }
+                    { cmURL = Properties.Settings.Default.SET_SEARCHAD_URL + "/api/ncc/keywords/preview?keyword=" + iKEYWORD_NAME + "&regionalCode=&channelAlias=mnaver.tab.m.all"; }
 
                     HttpWebRequest cmHTTP_REQ = (HttpWebRequest)HttpWebRequest.Create(string.Format(cmURL));
                     cmHTTP_REQ.Method = "GET";
@@ -225,7 +225,7 @@ namespace NORRIZO
             string cmURL;
             string cmPOST_DATA;
 
-            cmURL = "https://demo.searchad.naver.com/api/ncc/keywords?fields=bidAmt";
+            cmURL = Properties.Settings.Default.SET_SEARCHAD_URL + "/api/ncc/keywords?fields=bidAmt";
 
             cmPOST_DATA = iPOST_DATA;
 
