@@ -90,7 +90,16 @@ namespace NORRIZO
         ///-------------------------------------------------------------------------
         public string gmHTTP_REQUEST_POST(string iURL, string iPOST_DATA)
         {
-            HttpWebRequest cmHTTP_REQ = pmPOST(iURL, iPOST_DATA);
+            byte[] cmPOST_BUF = Encoding.UTF8.GetBytes(iPOST_DATA);
+
+            HttpWebRequest cmHTTP_REQ = (HttpWebRequest)WebRequest.Create(iURL);
+            cmHTTP_REQ.Method = "POST";
+            cmHTTP_REQ.ContentType = "application/x-www-form-urlencoded";
+            cmHTTP_REQ.ContentLength = cmPOST_BUF.Length;
+            using (Stream cmHTTP_STREAM = cmHTTP_REQ.GetRequestStream())
+            {
+                cmHTTP_STREAM.Write(cmPOST_BUF, 0, cmPOST_BUF.Length);
+            }
             using (HttpWebResponse cmHTTP_RES = (HttpWebResponse)cmHTTP_REQ.GetResponse())
             using (StreamReader cmSRD = new StreamReader(cmHTTP_RES.GetResponseStream(), Encoding.UTF8))
             {
@@ -100,23 +109,24 @@ namespace NORRIZO
 
         ///=========================================================================
         /// <summary>
-        ///   폼 POST (UTF-8) 를 보내고 응답을 기다리지 않음
+        ///   폼 POST (UTF-8) 를 따로 스레드에서 보내고 응답을 기다리지 않음
         /// </summary>
         ///-------------------------------------------------------------------------
         public string gmHTTP_REQUEST_POST_NOWAIT(string iURL, string iPOST_DATA)
         {
-            HttpWebRequest cmHTTP_REQ = pmPOST(iURL, iPOST_DATA);
-            cmHTTP_REQ.BeginGetResponse(delegate (IAsyncResult iRESULT)
+            Thread cmTHREAD = new Thread(delegate ()
             {
                 try
                 {
-                    cmHTTP_REQ.EndGetResponse(iRESULT).Close();
+                    gmHTTP_REQUEST_POST(iURL, iPOST_DATA);
                 }
                 catch (Exception cmER)
                 {
                     gmCONSOLE_WRITE("gmHTTP_REQUEST_POST_NOWAIT ERR : " + cmER.Message);
                 }
-            }, null);
+            });
+            cmTHREAD.IsBackground = true;
+            cmTHREAD.Start();
             return "";
         }
 
@@ -304,24 +314,6 @@ namespace NORRIZO
         public DialogResult gmINPUT_BOX_CELLBUTTON(string iTITLE, string iPROMPT, ref string oVALUE)
         {
             return pmINPUT_FORM(iTITLE, iPROMPT, ref oVALUE, new string[] { "현재그룹", "전체그룹", "취소" }, new DialogResult[] { DialogResult.OK, DialogResult.Yes, DialogResult.Cancel });
-        }
-
-        /// <summary>
-        ///   POST 요청을 만들고 본문을 보낸다
-        /// </summary>
-        private HttpWebRequest pmPOST(string iURL, string iPOST_DATA)
-        {
-            byte[] cmPOST_BUF = Encoding.UTF8.GetBytes(iPOST_DATA);
-
-            HttpWebRequest cmHTTP_REQ = (HttpWebRequest)WebRequest.Create(iURL);
-            cmHTTP_REQ.Method = "POST";
-            cmHTTP_REQ.ContentType = "application/x-www-form-urlencoded";
-            cmHTTP_REQ.ContentLength = cmPOST_BUF.Length;
-            using (Stream cmHTTP_STREAM = cmHTTP_REQ.GetRequestStream())
-            {
-                cmHTTP_STREAM.Write(cmPOST_BUF, 0, cmPOST_BUF.Length);
-            }
-            return cmHTTP_REQ;
         }
 
         /// <summary>

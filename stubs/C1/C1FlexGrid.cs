@@ -359,6 +359,7 @@ namespace C1.Win.C1FlexGrid
             DataGridViewCellStyle cmSTYLE = pVIEW.Rows[iROW - 1].Cells[iCOL].Style;
             cmSTYLE.BackColor = iSTYLE.BackColor;
             cmSTYLE.Font = iSTYLE.Font;
+            pVIEW.InvalidateCell(iCOL, iROW - 1);
         }
 
         /// <summary>

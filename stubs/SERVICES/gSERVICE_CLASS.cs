@@ -24,7 +24,6 @@ namespace SERVICES
     public class gSERVICE_CLASS
     {
         private readonly HttpListener pLISTENER = new HttpListener();
-        private readonly object pLOCK = new object();
 
         //순위 작업 : 작업번호 → 사이트, 영역, 키워드들
         private readonly Dictionary<int, string[]> pJOBS = new Dictionary<int, string[]>();
@@ -71,7 +70,8 @@ namespace SERVICES
 
             int cmSTATUS = 200;
             string cmREPLY;
-            lock (pLOCK)
+            // 요청 처리와 기록 읽기는 LOG 로 함께 잠근다
+            lock (this.LOG)
             {
                 try
                 {
@@ -98,7 +98,7 @@ namespace SERVICES
                     cmREPLY = cmER.Message;
                 }
 
-                string cmLINE = cmREQ.HttpMethod + " " + cmURL[0] + " " + HttpUtility.UrlDecode(cmQUERY_TEXT + " " + cmBODY).Replace("\r\n", " / ") + " => " + cmSTATUS;
+                string cmLINE = DateTime.Now.ToString("HH:mm:ss.fff ") + cmREQ.HttpMethod + " " + cmURL[0] + " " + HttpUtility.UrlDecode(cmQUERY_TEXT + " " + cmBODY).Replace("\r\n", " / ") + " => " + cmSTATUS;
                 this.LOG.Add(cmLINE);
                 Console.WriteLine(cmLINE);
             }

@@ -1,0 +1,669 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using C1.Win.C1Command;
+using C1.Win.C1FlexGrid;
+using C1.Win.C1Input;
+using C1.Win.C1Ribbon;
+using Xunit;
+
+namespace NORRIZO.Tests
+{
+    ///=========================================================================
+    /// <summary>
+    ///   작업마다 짧은 시험 하나 : 프로그램이 연결한 대로 Form1 을 움직이고 결과를 본다
+    /// </summary>
+    ///-------------------------------------------------------------------------
+    public class JOB_TESTS : gTEST_BASE
+    {
+        [Fact]
+        public void JOB01_START()
+        {
+            pmUI(delegate ()
+            {
+                // 사용자가 하듯 프로그램을 실행하면 작업 폴더의 Updater.exe 가 실행된다
+                pmSTART_SERVICE();
+                File.Copy(Path.Combine(cBASE, "Updater.exe"), Path.Combine(pRUN_PATH, "Updater.exe"));
+                string cmOUTPUT = pmRUN_PROGRAM(null, o => o.Contains("Updater.exe"));
+                Assert.Contains("Updater.exe 실행됨 : " + pRUN_PATH, cmOUTPUT);
+
+                Form1 cmFORM = pmNEW_FORM();
+                Assert.Equal("네이버자동입찰_API VER : " + cmFORM.ProductVersion, cmFORM.Text);
+                Assert.Equal(new[] { "[기본 화면]", "[자동 입찰]" }, pmFIELD<C1DockingTab>(cmFORM, "D_TAB").TabPages.Cast<TabPage>().Select(p => p.Text));
+                Assert.StartsWith("프로그램 준비 완료.", pmFIELD<RibbonLabel>(cmFORM, "D_LB_STATUS").Text);
+                Assert.Equal("10", pmFIELD<TextBox>(cmFORM, "I_TXT_PLUS").Text);
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB02_LOGIN()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmNEW_FORM();
+                Panel cmLOGIN = pmFIELD<Panel>(cmFORM, "D_PN_LOGIN");
+
+                Assert.Equal(new[] { "아이디와 패스워드를 입력해 주세요." }, pmDIALOGS(() => pmLOGIN(cmFORM, "client1", ""), "OK"));
+                Assert.Equal(new[] { "아이디와 패스워드를 확인하세요." }, pmDIALOGS(() => pmLOGIN(cmFORM, "client1", "wrong"), "OK"));
+
+                // 대행사 계정 : 창이 커지고 계정 목록
+                pmLOGIN(cmFORM, "agency1", "agency1pw");
+                C1FlexGrid cmACCOUNTS = pmGRID(cmFORM, "D_GRID_LOGIN");
+                Assert.Equal(473, cmLOGIN.Height);
+                Assert.Equal(3, cmACCOUNTS.Rows.Count);
+                Assert.Equal(new object[] { "flower-shop", "1002", "moving-co", "1003" }, new[] { cmACCOUNTS[1, 1], cmACCOUNTS[1, 2], cmACCOUNTS[2, 1], cmACCOUNTS[2, 2] });
+
+                // 광고주 계정 : 패스워드 칸에서 Enter, 창이 닫히고 그룹 목록
+                pmFIELD<TextBox>(cmFORM, "I_NV_ID").Text = "client1";
+                pmFIELD<TextBox>(cmFORM, "I_NV_PW").Text = "client1pw";
+                pmCALL(cmFORM, "I_NV_PW_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Assert.False(cmLOGIN.Visible);
+                C1FlexGrid cmSITE = pmGRID(cmFORM, "D_GRID_SITE");
+                Assert.Equal(new object[] { "거치대 상품", "부품", "수리" }, Enumerable.Range(1, cmSITE.Rows.Count - 1).Select(r => cmSITE[r, pmCOL("eLIST_SITE", "그룹명")]));
+
+                // 특수 계정이 아니면 표본입찰, 서버 선택, 가감액 숨김
+                Assert.False(pmFIELD<RadioButton>(cmFORM, "B_CK_SAMPLEBID").Visible);
+                Assert.False(pmFIELD<ComboBox>(cmFORM, "I_CB_SVR").Visible);
+                Assert.False(pmGRID(cmFORM, "D_GRID_AUTO_GROUP").Cols[pmAUTO("표본수")].Visible);
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB03_PICK_AGENCY_ACCOUNT()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmNEW_FORM();
+                pmLOGIN(cmFORM, "agency1", "agency1pw");
+                C1FlexGrid cmACCOUNTS = pmGRID(cmFORM, "D_GRID_LOGIN");
+
+                pmMOUSE_TO(cmACCOUNTS, 2, 1);
+                pmCALL(cmFORM, "D_GRID_LOGIN_DoubleClick", cmACCOUNTS, EventArgs.Empty);
+
+                C1FlexGrid cmSITE = pmGRID(cmFORM, "D_GRID_SITE");
+                Assert.Equal(2, cmSITE.Rows.Count);
+                Assert.Equal("포장이사", cmSITE[1, pmCOL("eLIST_SITE", "그룹명")]);
+                Assert.Equal("grp-301", cmSITE[1, pmCOL("eLIST_SITE", "그룹아이디")]);
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB04_ACCOUNT_SYNC()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmNEW_FORM();
+                pmLOGIN(cmFORM, "client1", "client1pw");
+                pSERVICE.DATA.SelectToken("$..GROUPS[?(@.GroupID=='grp-102')]")["GroupName"] = "가방";
+                File.WriteAllText(Path.Combine(pRUN_PATH, "set", "1001.kwm"), "grp-101||True\ngrp-102||False\n");
+                Label cmBALANCE = pmFIELD<Label>(cmFORM, "D_LB_AUTO_GROUP");
+                cmBALANCE.Text = "";
+
+                Assert.Equal(new[] { "사이트, 그룹 동기화를 하시겠습니까?" }, pmDIALOGS(() => pmCALL(cmFORM, "B_SYNC_SITE_Click", null, EventArgs.Empty), "Yes"));
+
+                C1FlexGrid cmSITE = pmGRID(cmFORM, "D_GRID_SITE");
+                int[] cmROWS = Enumerable.Range(1, cmSITE.Rows.Count - 1).ToArray();
+                Assert.Equal(new object[] { "가방", "거치대 상품", "수리" }, cmROWS.Select(r => cmSITE[r, pmCOL("eLIST_SITE", "그룹명")]));
+                Assert.Equal(new object[] { "1", "2", "3" }, cmROWS.Select(r => cmSITE[r, pmCOL("eLIST_SITE", "번호")]));
+                Assert.Equal(new object[] { false, false, true }, cmROWS.Select(r => cmSITE[r, pmCOL("eLIST_SITE", "동기화")]));
+                Assert.Contains("소진액 : 7,890, 잔액 : 123,456", cmBALANCE.Text);
+
+                // 입찰 중에는 거절
+                pmFIELD<C1Button>(cmFORM, "B_BID").Text = "입찰 중지";
+                Assert.Equal(new[] { "입찰중에는 동기화 할 수 없습니다." }, pmDIALOGS(() => pmCALL(cmFORM, "B_SYNC_SITE_Click", null, EventArgs.Empty), "OK"));
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB05_GROUP_SYNC()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmCLIENT_SYNCED("수리", "거치대 상품");
+
+                Assert.Equal(2, cmFORM.D_GRID_LIST.Count);
+                C1FlexGrid cmSHOP = pmKEYWORD_GRID(cmFORM, "grp-103");
+                Assert.Equal(new object[] { "노트북 거치대", "모니터 받침대" }, new[] { cmSHOP[1, pmKW("키워드명")], cmSHOP[2, pmKW("키워드명")] });
+                C1FlexGrid cmGRID = pmKEYWORD_GRID(cmFORM, "grp-101");
+                Assert.Equal(new object[] { "1|노트북수리", "2|데이터복구", "3|컴퓨터수리" }, Enumerable.Range(1, 3).Select(r => cmGRID[r, pmKW("번호")] + "|" + cmGRID[r, pmKW("키워드명")]));
+                C1FlexGrid cmAUTO = pmGRID(cmFORM, "D_GRID_AUTO_GROUP");
+                Assert.Equal(new object[] { "거치대 상품", "수리" }, new[] { cmAUTO[1, pmAUTO("그룹명")], cmAUTO[2, pmAUTO("그룹명")] });
+
+                // 설정을 바꿔 저장하면 다음 그룹 동기화에서 되살아난다
+                int cmROW = pmROW(cmGRID, "컴퓨터수리");
+                cmGRID[cmROW, pmKW("입찰체크")] = false;
+                cmGRID[cmROW, pmKW("희망순위")] = 3;
+                cmGRID[cmROW, pmKW("입찰가한도")] = 5000;
+                cmGRID[cmROW, pmKW("가감액")] = 20;
+                cmAUTO[2, pmAUTO("입찰간격")] = 7;
+                cmAUTO[2, pmAUTO("모바일")] = true;
+                pmCALL(cmFORM, "pmSAVE_KEYWORD_DATA_ALL");
+                pmSYNC(cmFORM, "수리", "거치대 상품");
+
+                cmGRID = pmKEYWORD_GRID(cmFORM, "grp-101");
+                cmROW = pmROW(cmGRID, "컴퓨터수리");
+                Assert.Equal(new object[] { false, 3, 5000, 20 }, new[] { cmGRID[cmROW, pmKW("입찰체크")], cmGRID[cmROW, pmKW("희망순위")], cmGRID[cmROW, pmKW("입찰가한도")], cmGRID[cmROW, pmKW("가감액")] });
+                cmROW = pmROW(cmGRID, "노트북수리");
+                Assert.Equal(new object[] { true, 1, 10000, 10 }, new[] { cmGRID[cmROW, pmKW("입찰체크")], cmGRID[cmROW, pmKW("희망순위")], cmGRID[cmROW, pmKW("입찰가한도")], cmGRID[cmROW, pmKW("가감액")] });
+                Assert.Equal(new object[] { 7, true }, new[] { cmAUTO[2, pmAUTO("입찰간격")], cmAUTO[2, pmAUTO("모바일")] });
+                Assert.Contains("grp-101||True", File.ReadAllText(Path.Combine(pRUN_PATH, "set", "1001.kwm")));
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB06_BALANCE()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmNEW_FORM();
+                pmLOGIN(cmFORM, "client1", "client1pw");
+                Label cmBALANCE = pmFIELD<Label>(cmFORM, "D_LB_AUTO_GROUP");
+                cmBALANCE.Text = "";
+
+                pmCALL(cmFORM, "D_LB_AUTO_GROUP_Click", cmBALANCE, EventArgs.Empty);
+                Assert.StartsWith("[ 계정 : client1, 소진액 : 7,890, 잔액 : 123,456] ", cmBALANCE.Text);
+
+                // 10분마다 갱신, 실패는 API ERROR
+                Timer cmTIMER = pmFIELD<Timer>(cmFORM, "D_TIMER_BIZMONEY");
+                Assert.True(cmTIMER.Enabled);
+                Assert.Equal(600000, cmTIMER.Interval);
+                pmSET_FIELD(cmFORM, "pVALUE_CUSTOMER_ID", "1003");
+                pmCALL(cmFORM, "D_TIMER_BIZMONEY_Tick", cmTIMER, EventArgs.Empty);
+                Assert.StartsWith("[ 계정 : client1, 소진액 : API ERROR, 잔액 : API ERROR] ", cmBALANCE.Text);
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB07_AUTO_BID()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmCLIENT_SYNCED("수리", "부품");
+                C1FlexGrid cmAUTO = pmGRID(cmFORM, "D_GRID_AUTO_GROUP");
+                cmAUTO[1, pmAUTO("입찰간격")] = 1;
+                cmAUTO[2, pmAUTO("입찰간격")] = 1;
+                C1FlexGrid cmGRID = pmKEYWORD_GRID(cmFORM, "grp-101");
+                int cmROW = pmROW(cmGRID, "컴퓨터수리");
+                cmGRID[cmROW, pmKW("입찰가한도")] = 510;
+                pmFIELD<CheckBox>(cmFORM, "B_CK_ONCE_BIDDING").Checked = true;
+                C1Button cmBID = pmFIELD<C1Button>(cmFORM, "B_BID");
+
+                // 첫 그룹은 바로, 다음 그룹은 입찰간격 뒤에, 마지막 그룹 뒤 멈춤
+                pmCALL(cmFORM, "B_BID_Click", cmBID, EventArgs.Empty);
+                Assert.Equal("0/2", cmAUTO[1, pmAUTO("입찰개수")]);
+                Assert.Equal("", cmAUTO[2, pmAUTO("입찰개수")]);
+                Assert.True(pmWAIT(() => cmBID.Text == "입찰 시작", 20000));
+                Assert.Equal("2/3", cmAUTO[2, pmAUTO("입찰개수")]);
+                Assert.NotEmpty((string)cmAUTO[2, pmAUTO("최근입찰시간")]);
+
+                // 한도를 넘은 입찰가는 한도로, 분홍색, 최고가
+                Assert.Equal(new object[] { 510, "최고가" }, new[] { cmGRID[cmROW, pmKW("현재입찰가")], cmGRID[cmROW, pmKW("현재예상순위")] });
+                Assert.Equal(System.Drawing.Color.LightPink, ((DataGridView)cmGRID.Controls[0]).Rows[cmROW - 1].Cells[pmKW("키워드명")].Style.BackColor);
+
+                // 바뀐 입찰가만, 일반 계정은 kw_bid_update_b.php 로
+                Assert.True(pmWAIT(() => pmSERVICE_BID("kw-1011") == 510 && pmSERVICE_BID("kw-1012") == 360));
+                Assert.Empty(pmRECEIVED("gid=grp-102&data"));
+                Assert.Contains(pmRECEIVED("kw_bid_update_b.php"), l => l.Contains("kw-1011|컴퓨터수리|510|0|1|510|" + cmFORM.ProductVersion));
+                Assert.Equal(700, pmSERVICE_BID("kw-1013"));
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB07A_RANK_MODE()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmCLIENT_SYNCED("수리");
+                pmSET_FIELD(cmFORM, "pVALUE_NV_CNT", 1);
+
+                pmBID_RUN(cmFORM);
+
+                // 순위 한 자리마다 가감액 10 : 4위 → 1위는 +30, 7위 → 1위는 +60, 꺼진 키워드는 그대로
+                C1FlexGrid cmGRID = pmKEYWORD_GRID(cmFORM, "grp-101");
+                Assert.Equal(2, pmRECEIVED("/kw/job_execute.php").Count);
+                Assert.Equal(new object[] { "4", 530 }, new[] { cmGRID[pmROW(cmGRID, "컴퓨터수리"), pmKW("현재예상순위")], cmGRID[pmROW(cmGRID, "컴퓨터수리"), pmKW("현재입찰가")] });
+                Assert.Equal(new object[] { "7", 360 }, new[] { cmGRID[pmROW(cmGRID, "노트북수리"), pmKW("현재예상순위")], cmGRID[pmROW(cmGRID, "노트북수리"), pmKW("현재입찰가")] });
+                Assert.True(pmWAIT(() => pmSERVICE_BID("kw-1011") == 530 && pmSERVICE_BID("kw-1012") == 360));
+                Assert.Equal(700, pmSERVICE_BID("kw-1013"));
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB07B_LIMIT_MODE()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmCLIENT_SYNCED("수리");
+                C1FlexGrid cmGRID = pmKEYWORD_GRID(cmFORM, "grp-101");
+                cmGRID[pmROW(cmGRID, "노트북수리"), pmKW("입찰가한도")] = 800;
+                pmFIELD<RadioButton>(cmFORM, "B_CK_MAXBID").Checked = true;
+
+                pmBID_RUN(cmFORM);
+
+                Assert.True(pmWAIT(() => pmSERVICE_BID("kw-1011") == 10000 && pmSERVICE_BID("kw-1012") == 800));
+                Assert.Equal(700, pmSERVICE_BID("kw-1013"));
+                Assert.Empty(pmRECEIVED("/kw/job_execute.php"));
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB07C_SAMPLE_MODE()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmNEW_FORM();
+                pmLOGIN(cmFORM, "user_special", "special1pw");
+                pmSYNC(cmFORM, "캠핑용품");
+                pmGRID(cmFORM, "D_GRID_AUTO_GROUP")[1, pmAUTO("표본수")] = 2;
+                pmFIELD<RadioButton>(cmFORM, "B_CK_SAMPLEBID").Checked = true;
+
+                pmBID_RUN(cmFORM);
+
+                // 노출수 순으로 정렬, 위의 2 개만 순위 확인 : 캠핑의자 3위 → +20
+                C1FlexGrid cmGRID = pmKEYWORD_GRID(cmFORM, "grp-401");
+                Assert.Equal(new object[] { "1|텐트|5000", "2|캠핑의자|3000", "3|랜턴|100", "4|버너|0" }, Enumerable.Range(1, 4).Select(r => cmGRID[r, pmKW("번호")] + "|" + cmGRID[r, pmKW("키워드명")] + "|" + cmGRID[r, pmKW("노출수")]));
+                Assert.Equal(4, pmRECEIVED("get_imp_cnt.php").Count);
+                Assert.Contains("d= / 텐트 / 캠핑의자&", pmRECEIVED("/kw/job_execute.php").Single());
+                Assert.Equal(350, pmSERVICE_BID("kw-4011"));
+                Assert.Single(pmRECEIVED("/bid2/kw_bid_update.php"));
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB07D_API_RANK_MODE()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmCLIENT_SYNCED("수리");
+                pmFIELD<RadioButton>(cmFORM, "B_API_RANK").Checked = true;
+
+                pmBID_RUN(cmFORM);
+
+                C1FlexGrid cmGRID = pmKEYWORD_GRID(cmFORM, "grp-101");
+                Assert.Equal(new object[] { "컴퓨터수리|4", "노트북수리|7", "데이터복구|X" }, Enumerable.Range(1, 3).Select(r => cmGRID[r, pmKW("키워드명")] + "|" + cmGRID[r, pmKW("현재예상순위")]));
+                Assert.Empty(pmRECEIVED("kw_bid_update"));
+                Assert.Equal(500, pmSERVICE_BID("kw-1011"));
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB08_CHANGE_TARGET_RANK()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmCLIENT_SYNCED("수리", "부품");
+                C1FlexGrid cmGRID = pmKEYWORD_GRID(cmFORM, "grp-101");
+                C1FlexGrid cmOTHER = pmKEYWORD_GRID(cmFORM, "grp-102");
+                cmGRID[pmROW(cmGRID, "노트북수리"), pmKW("입찰체크")] = false;
+
+                Assert.Contains("변경할 희망순위를 입력해 주세요.", pmDIALOGS(() => pmCALL(cmFORM, "B_CHANGE_RANK_ALL_Click", null, EventArgs.Empty), "확인=5").Single());
+                Assert.Equal(new object[] { 5, 1, 5 }, new[] { "컴퓨터수리", "노트북수리", "데이터복구" }.Select(k => cmGRID[pmROW(cmGRID, k), pmKW("희망순위")]));
+                Assert.Equal(5, cmOTHER[1, pmKW("희망순위")]);
+                Assert.Contains("kw-1011||True||5||10000||10", File.ReadAllText(Path.Combine(pRUN_PATH, "set", "grp-101.kwm")));
+
+                // 현재그룹만
+                pmSET_FIELD(cmFORM, "D_GRID", cmOTHER);
+                pmDIALOGS(() => pmCALL(cmFORM, "B_CHANGE_RANK_ONE_Click", null, EventArgs.Empty), "확인=2");
+                Assert.Equal(new object[] { 2, 5 }, new[] { cmOTHER[1, pmKW("희망순위")], cmGRID[pmROW(cmGRID, "컴퓨터수리"), pmKW("희망순위")] });
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB09_CHANGE_MAXCOST()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmCLIENT_SYNCED("수리", "부품");
+
+                pmDIALOGS(() => pmCALL(cmFORM, "B_CHANGE_MAXCOST_ALL_Click", null, EventArgs.Empty), "확인=1234");
+
+                C1FlexGrid cmGRID = pmKEYWORD_GRID(cmFORM, "grp-101");
+                Assert.Equal(1230, cmGRID[1, pmKW("입찰가한도")]);
+                Assert.Equal(1230, pmKEYWORD_GRID(cmFORM, "grp-102")[2, pmKW("입찰가한도")]);
+                Assert.Contains("||1||1230||10", File.ReadAllText(Path.Combine(pRUN_PATH, "set", "grp-102.kwm")));
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB10_CELL_BUTTONS()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmCLIENT_SYNCED("수리", "부품");
+                C1FlexGrid cmGRID = pmKEYWORD_GRID(cmFORM, "grp-101");
+                C1FlexGrid cmOTHER = pmKEYWORD_GRID(cmFORM, "grp-102");
+                pmSET_FIELD(cmFORM, "D_GRID", cmGRID);
+                cmGRID.Row = 2;
+                cmGRID[2, pmKW("희망순위")] = 6;
+
+                // 값이 채워진 입력창, 전체그룹 = 모든 그룹
+                string cmSEEN = pmDIALOGS(() => pmCALL(cmFORM, "D_GRID_CellButtonClick", cmGRID, new RowColEventArgs(2, pmKW("희망순위"))), "전체그룹=4").Single();
+                Assert.EndsWith("|6", cmSEEN);
+                Assert.Equal(new object[] { 4, 4 }, new[] { cmGRID[1, pmKW("희망순위")], cmOTHER[1, pmKW("희망순위")] });
+
+                // 현재그룹 = 이 그룹만, 가감액은 10원 단위
+                pmDIALOGS(() => pmCALL(cmFORM, "D_GRID_CellButtonClick", cmGRID, new RowColEventArgs(2, pmKW("가감액"))), "현재그룹=25");
+                Assert.Equal(new object[] { 20, 10 }, new[] { cmGRID[1, pmKW("가감액")], cmOTHER[1, pmKW("가감액")] });
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB11_EDIT_KEYWORD_CELL()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmCLIENT_SYNCED("수리");
+                C1FlexGrid cmGRID = pmKEYWORD_GRID(cmFORM, "grp-101");
+                DataGridView cmVIEW = (DataGridView)cmGRID.Controls[0];
+                int cmROW = pmROW(cmGRID, "컴퓨터수리");
+
+                // 그리드에서 직접 편집
+                cmVIEW.CurrentCell = cmVIEW.Rows[cmROW - 1].Cells[pmKW("입찰가한도")];
+                cmVIEW.BeginEdit(true);
+                cmVIEW.EditingControl.Text = "1234";
+                cmVIEW.EndEdit();
+                cmVIEW.CurrentCell = cmVIEW.Rows[cmROW - 1].Cells[pmKW("희망순위")];
+                cmVIEW.BeginEdit(true);
+                cmVIEW.EditingControl.Text = "20";
+                cmVIEW.EndEdit();
+
+                Assert.Equal(new object[] { 1230, 15 }, new[] { cmGRID[cmROW, pmKW("입찰가한도")], cmGRID[cmROW, pmKW("희망순위")] });
+                Assert.Contains("kw-1011||True||15||1230||10", File.ReadAllText(Path.Combine(pRUN_PATH, "set", "grp-101.kwm")));
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB12_AUTO_GROUP_LIST()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmCLIENT_SYNCED("수리", "부품");
+                C1FlexGrid cmAUTO = pmGRID(cmFORM, "D_GRID_AUTO_GROUP");
+
+                cmAUTO.Row = 2;
+                pmCALL(cmFORM, "D_GRID_AUTO_GROUP_Click", cmAUTO, EventArgs.Empty);
+                Assert.Equal("[ 수리 그룹의 키워드 리스트]", pmFIELD<Label>(cmFORM, "D_LB_AUTO_KEY").Text);
+                Assert.Same(pmKEYWORD_GRID(cmFORM, "grp-101"), cmFORM.D_GRID);
+
+                cmAUTO[2, pmAUTO("입찰간격")] = 9;
+                Assert.Equal(new[] { "모든그룹의 입찰 간격을 [9초] 로 변경 하시겠습니까?" }, pmDIALOGS(() => pmCALL(cmFORM, "D_GRID_AUTO_GROUP_CellButtonClick", cmAUTO, new RowColEventArgs(2, pmAUTO("입찰간격"))), "Yes"));
+                Assert.Equal(9, cmAUTO[1, pmAUTO("입찰간격")]);
+
+                cmAUTO[2, pmAUTO("입찰간격")] = -5;
+                pmCALL(cmFORM, "D_GRID_AUTO_GROUP_AfterEdit", cmAUTO, new RowColEventArgs(2, pmAUTO("입찰간격")));
+                Assert.Equal(0, cmAUTO[2, pmAUTO("입찰간격")]);
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB13_SORT_BY_BID()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmCLIENT_SYNCED("부품", "수리");
+                C1FlexGrid cmGRID = pmKEYWORD_GRID(cmFORM, "grp-101");
+                Assert.Same(cmGRID, cmFORM.D_GRID);
+                Func<C1FlexGrid, object[]> cmBIDS = g => Enumerable.Range(1, g.Rows.Count - 1).Select(r => g[r, pmKW("현재입찰가")]).ToArray();
+
+                pmMOUSE_TO(cmGRID, 0, pmKW("현재입찰가"));
+                pmCALL(cmFORM, "D_GRID_MouseDown", cmGRID, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.Equal(new object[] { 700, 500, 300 }, cmBIDS(cmGRID));
+                pmCALL(cmFORM, "D_GRID_MouseDown", cmGRID, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.Equal(new object[] { 300, 500, 700 }, cmBIDS(cmGRID));
+
+                pmCALL(cmFORM, "B_SORT_ALL_KEYWORD_COST_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { 700, 500, 300 }, cmBIDS(cmGRID));
+                Assert.Equal(new object[] { 1500, 200 }, cmBIDS(pmKEYWORD_GRID(cmFORM, "grp-102")));
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB14_RANK_POPUP()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmCLIENT_SYNCED("수리");
+                C1FlexGrid cmGRID = cmFORM.D_GRID;
+                Panel cmPOPUP = pmFIELD<Panel>(cmFORM, "D_PN_RANK");
+
+                pmMOUSE_TO(cmGRID, pmROW(cmGRID, "컴퓨터수리"), pmKW("키워드명"));
+                pmCALL(cmFORM, "D_GRID_MouseClick", cmGRID, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+                Assert.True(cmPOPUP.Visible);
+                Assert.Matches("^컴퓨터수리  \\d{4}-\\d\\d-\\d\\d \\d\\d:\\d\\d:\\d\\d$", pmFIELD<Label>(cmFORM, "D_RANK_KEYWORD").Text);
+                Assert.Equal("1 : http://www.fix-a.example\r\n2 : http://www.fix-b.example\r\n3 : http://www.fix-c.example\r\n4 : ★☆★☆ http://www.pc-repair.example ★☆★☆\r\n5 : http://www.fix-d.example\r\n6 : http://www.fix-e.example\r\n",
+                    pmFIELD<TextBox>(cmFORM, "D_TEXT_RANK").Text);
+
+                pmCALL(cmFORM, "D_GRID_MouseClick", cmGRID, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.False(cmPOPUP.Visible);
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB15_COPY_KEYWORD()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmCLIENT_SYNCED("수리");
+                C1FlexGrid cmGRID = cmFORM.D_GRID;
+                Clipboard.SetText("-");
+
+                pmMOUSE_TO(cmGRID, pmROW(cmGRID, "노트북수리"), pmKW("키워드명"));
+                pmCALL(cmFORM, "D_GRID_DoubleClick", cmGRID, EventArgs.Empty);
+                Assert.Equal("노트북수리", Clipboard.GetText());
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB16_SETTINGS_PANEL()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmNEW_FORM();
+                Panel cmPANEL = pmFIELD<Panel>(cmFORM, "D_SETTING");
+                pmFIELD<C1DockingTabPage>(cmFORM, "D_TAB_PAGE2").Show();
+
+                pmCALL(cmFORM, "B_SETTING_Click", null, EventArgs.Empty);
+                Assert.True(cmPANEL.Visible);
+                pmCALL(cmFORM, "B_SETTING_CLOSE_Click", null, EventArgs.Empty);
+                Assert.False(cmPANEL.Visible);
+
+                // 가감액은 바로 사용자 설정으로 저장
+                pmFIELD<TextBox>(cmFORM, "I_TXT_PLUS").Text = "30";
+                Properties.Settings.Default.Reload();
+                Assert.Equal("30", Properties.Settings.Default.SET_BIDTYPE_PLUS);
+
+                // 서버2 는 특수 아이디를 "_2" 로
+                pmLOGIN(cmFORM, "BRARAREX", "brararex1pw");
+                pmFIELD<ComboBox>(cmFORM, "I_CB_SVR").SelectedIndex = 1;
+                Assert.Equal("BRARAREX_2", pmFIELD<string>(cmFORM, "pVALUE_SMART_ID"));
+
+                pmCALL(cmFORM, "B_CK_MAXBID_MouseHover", null, EventArgs.Empty);
+                ToolTip cmTIP = pmFIELD<ToolTip>(cmFORM, "D_TT");
+                Assert.StartsWith("모든키워드의 입찰가를, 입찰가한도로", cmTIP.GetToolTip(pmFIELD<RadioButton>(cmFORM, "B_CK_MAXBID")));
+                pmCALL(cmFORM, "B_API_RANK_MouseHover", null, EventArgs.Empty);
+                Assert.Equal("API순위만보기?", cmTIP.ToolTipTitle);
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB17_OTHER_ACCOUNT()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmNEW_FORM();
+                Panel cmLOGIN = pmFIELD<Panel>(cmFORM, "D_PN_LOGIN");
+
+                pmCALL(cmFORM, "B_CLOSE_LOGIN_Click", null, EventArgs.Empty);
+                Assert.False(cmLOGIN.Visible);
+                pmCALL(cmFORM, "B_LOGIN_VIEW_Click", null, EventArgs.Empty);
+                Assert.True(cmLOGIN.Visible);
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB18_START_WITH_ARGUMENT()
+        {
+            pmUI(delegate ()
+            {
+                // 사용자가 하듯 인자를 주고 프로그램 실행
+                pmSTART_SERVICE();
+                pmRUN_PROGRAM("pVALUE_API_ID:client1\r\n컴퓨터 파워링크||http://www.pc-repair.example||수리||cmp-101||grp-101\r\npVALUE_CUSTOMER_ID:1001", o => pmRECEIVED("keyword_list.php").Count > 0);
+
+                Assert.Single(pmRECEIVED("/bid2/budget.php  uid=client1&cid=1001 "));
+                Assert.Single(pmRECEIVED("/bid2/keyword_list.php  uid=client1&cid=1001&gid=grp-101 "));
+                Assert.Equal("grp-101||True\n", File.ReadAllText(Path.Combine(pRUN_PATH, "set", "1001.kwm")));
+            });
+        }
+
+        [Fact]
+        public void JOB19_MANAGER_COMMANDS()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmCLIENT_SYNCED("수리", "부품");
+
+                // GROUP_LIST.set : "||" 칸 11 방식, 12 가감액, 17 희망순위, 18 입찰가한도, 19 입찰간격, 20 서버, 21 표본수
+                string[] cmFIELDS = Enumerable.Repeat("-", 22).ToArray();
+                cmFIELDS[0] = "grp-101";
+                cmFIELDS[11] = "한도입찰";
+                cmFIELDS[12] = "30";
+                cmFIELDS[17] = "5";
+                cmFIELDS[18] = "2500";
+                cmFIELDS[19] = "9";
+                cmFIELDS[20] = "2";
+                cmFIELDS[21] = "7";
+                File.WriteAllText(Path.Combine(pRUN_PATH, "set", "GROUP_LIST.set"), string.Join("||", cmFIELDS) + "\n");
+                pmSEND(cmFORM, "SETTING_LOAD");
+
+                C1FlexGrid cmGRID = pmKEYWORD_GRID(cmFORM, "grp-101");
+                C1FlexGrid cmAUTO = pmGRID(cmFORM, "D_GRID_AUTO_GROUP");
+                int cmAUTO_ROW = cmAUTO.FindRow("grp-101", 1, pmAUTO("그룹코드"), true);
+                Assert.All(Enumerable.Range(1, 3), r => Assert.Equal(new object[] { 5, 2500 }, new[] { cmGRID[r, pmKW("희망순위")], cmGRID[r, pmKW("입찰가한도")] }));
+                Assert.Equal(1, pmKEYWORD_GRID(cmFORM, "grp-102")[1, pmKW("희망순위")]);
+                Assert.Equal(new object[] { 9, 7 }, new[] { cmAUTO[cmAUTO_ROW, pmAUTO("입찰간격")], cmAUTO[cmAUTO_ROW, pmAUTO("표본수")] });
+                Assert.True(pmFIELD<RadioButton>(cmFORM, "B_CK_MAXBID").Checked);
+                Assert.Equal("30", pmFIELD<TextBox>(cmFORM, "I_TXT_PLUS").Text);
+                Assert.Equal(1, pmFIELD<ComboBox>(cmFORM, "I_CB_SVR").SelectedIndex);
+                Assert.Contains("||5||2500||", File.ReadAllText(Path.Combine(pRUN_PATH, "set", "grp-101.kwm")));
+
+                CheckBox cmONCE = pmFIELD<CheckBox>(cmFORM, "B_CK_ONCE_BIDDING");
+                CheckBox cmZERO = pmFIELD<CheckBox>(cmFORM, "B_CK_0RANK");
+                pmSEND(cmFORM, "BID_ONCE");
+                pmSEND(cmFORM, "BID_0RANK");
+                pmSEND(cmFORM, "BID_NORMAL");
+                Assert.Equal(new[] { true, true, false }, new[] { cmONCE.Checked, cmZERO.Checked, pmFIELD<RadioButton>(cmFORM, "B_CK_MAXBID").Checked });
+                pmSEND(cmFORM, "BID_REPEAT");
+                pmSEND(cmFORM, "BID_0RANK_OUT");
+                pmSEND(cmFORM, "BID_LIMIT");
+                Assert.Equal(new[] { false, false, true }, new[] { cmONCE.Checked, cmZERO.Checked, pmFIELD<RadioButton>(cmFORM, "B_CK_MAXBID").Checked });
+
+                Timer cmTIMER = pmFIELD<Timer>(cmFORM, "D_TIMER");
+                pmSEND(cmFORM, "BID_START");
+                Assert.Equal("입찰 중지|True", pmFIELD<C1Button>(cmFORM, "B_BID").Text + "|" + cmTIMER.Enabled);
+                pmSEND(cmFORM, "BID_STOP");
+                Assert.Equal("입찰 시작|False", pmFIELD<C1Button>(cmFORM, "B_BID").Text + "|" + cmTIMER.Enabled);
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB20_CLOSE()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmCLIENT_SYNCED("수리");
+                string cmFILE = Path.Combine(pRUN_PATH, "set", "grp-101.kwm");
+                File.Delete(cmFILE);
+
+                FormClosingEventArgs cmNO = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                Assert.Equal(new[] { "네이버자동입찰_API 을 종료 하시겠습니까?" }, pmDIALOGS(() => pmCALL(cmFORM, "Form1_FormClosing", cmFORM, cmNO), "No"));
+                Assert.True(cmNO.Cancel);
+                Assert.False(cmFORM.IsDisposed);
+
+                pmDIALOGS(() => pmCALL(cmFORM, "Form1_FormClosing", cmFORM, new FormClosingEventArgs(CloseReason.UserClosing, false)), "Yes");
+                Assert.True(cmFORM.IsDisposed);
+                Assert.StartsWith("BIDTIME:3\nMOBILE:0\n", File.ReadAllText(cmFILE));
+            });
+        }
+
+        [Fact]
+        public void JOB21_RESIZE()
+        {
+            pmUI(delegate ()
+            {
+                Form1 cmFORM = pmCLIENT_SYNCED("수리");
+
+                cmFORM.Size = new System.Drawing.Size(900, 500);
+                Application.DoEvents();
+                Assert.Equal(647, cmFORM.Width);
+                Assert.Equal(cmFORM.Height - 60, pmFIELD<C1DockingTab>(cmFORM, "D_TAB").Height);
+                Assert.Equal(cmFORM.Height - 120, pmGRID(cmFORM, "D_GRID_SITE").Height);
+                Assert.Equal(cmFORM.Height - 295, cmFORM.D_GRID.Height);
+                cmFORM.Dispose();
+            });
+        }
+
+        [Fact]
+        public void JOB22_SEARCHAD_API()
+        {
+            pmSTART_SERVICE();
+            gNAVER_CLASS cmNAVER = new gNAVER_CLASS();
+            System.Net.Json.JsonObject cmREPLY;
+
+            Assert.Equal(eRESULT_NAVER.성공, cmNAVER.gmGET_NAVER_CAMPAIGN("token-1001", out cmREPLY));
+            Assert.Equal(3, ((System.Net.Json.JsonArrayCollection)cmREPLY).Count);
+
+            Assert.Equal(eRESULT_NAVER.성공, cmNAVER.gmGET_NAVER_KEYWORD("1001", "token-1001", "cmp-101", "grp-101", out cmREPLY));
+            Assert.Equal("컴퓨터수리", ((System.Net.Json.JsonObjectCollection)((System.Net.Json.JsonArrayCollection)cmREPLY)[0])["keyword"].GetValue());
+
+            Assert.Equal(eRESULT_NAVER.성공, cmNAVER.gmGET_NAVER_RANK("1001", "token-1001", "grp-101", "컴퓨터수리", "", "PL", out cmREPLY));
+            System.Net.Json.JsonArrayCollection cmADS = (System.Net.Json.JsonArrayCollection)cmREPLY;
+            Assert.Equal(6, cmADS.Count);
+            Assert.Equal("http://www.pc-repair.example", ((System.Net.Json.JsonObjectCollection)cmADS[3])["site"].GetValue());
+            cmNAVER.gmGET_NAVER_RANK("1001", "token-1001", "grp-101", "컴퓨터수리", "", "MPL", out cmREPLY);
+            Assert.Equal(5, ((System.Net.Json.JsonArrayCollection)cmREPLY).Count);
+
+            // 입찰가 변경은 입찰 서비스에서도 보인다
+            Assert.Equal(eRESULT_NAVER.성공, cmNAVER.gmSET_NAVER_KEYWORD_COST("1001", "token-1001", "cmp-101", "grp-101", "kw-1011", "[{\"nccKeywordId\":\"kw-1011\",\"bidAmt\":620}]", out cmREPLY));
+            Assert.Contains("\"Bid\":\"620\"", new gBASE_CLASS().gmHTTP_REQUEST_POST(pURL + "/bid2/keyword_list.php", "uid=client1&cid=1001&gid=grp-101"));
+        }
+
+        /// <summary>
+        ///   관리 프로그램이 보내는 WM_COPYDATA 글자 명령
+        /// </summary>
+        private static void pmSEND(Form1 iFORM, string iCOMMAND)
+        {
+            Form1.COPYDATASTRUCT cmDATA = new Form1.COPYDATASTRUCT();
+            cmDATA.cbData = iCOMMAND.Length + 1;
+            cmDATA.lpData = iCOMMAND;
+            IntPtr cmPOINTER = Marshal.AllocHGlobal(Marshal.SizeOf(cmDATA));
+            Marshal.StructureToPtr(cmDATA, cmPOINTER, false);
+            pmCALL(iFORM, "WndProc", Message.Create(iFORM.Handle, 0x004A, IntPtr.Zero, cmPOINTER));
+            Marshal.DestroyStructure(cmPOINTER, typeof(Form1.COPYDATASTRUCT));
+            Marshal.FreeHGlobal(cmPOINTER);
+        }
+    }
+}
