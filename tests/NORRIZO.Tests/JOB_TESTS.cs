@@ -397,11 +397,12 @@ namespace NORRIZO.Tests
                 Form1 cmFORM = pmCLIENT_SYNCED("수리", "부품");
                 C1FlexGrid cmAUTO = pmGRID(cmFORM, "D_GRID_AUTO_GROUP");
 
-                cmAUTO.Row = 2;
+                cmAUTO.Row = 1;
                 pmCALL(cmFORM, "D_GRID_AUTO_GROUP_Click", cmAUTO, EventArgs.Empty);
-                Assert.Equal("[ 수리 그룹의 키워드 리스트]", pmFIELD<Label>(cmFORM, "D_LB_AUTO_KEY").Text);
-                Assert.Same(pmKEYWORD_GRID(cmFORM, "grp-101"), cmFORM.D_GRID);
+                Assert.Equal("[ 부품 그룹의 키워드 리스트]", pmFIELD<Label>(cmFORM, "D_LB_AUTO_KEY").Text);
+                Assert.Same(pmKEYWORD_GRID(cmFORM, "grp-102"), cmFORM.D_GRID);
 
+                cmAUTO.Row = 2;
                 cmAUTO[2, pmAUTO("입찰간격")] = 9;
                 Assert.Equal(new[] { "모든그룹의 입찰 간격을 [9초] 로 변경 하시겠습니까?" }, pmDIALOGS(() => pmCALL(cmFORM, "D_GRID_AUTO_GROUP_CellButtonClick", cmAUTO, new RowColEventArgs(2, pmAUTO("입찰간격"))), "Yes"));
                 Assert.Equal(9, cmAUTO[1, pmAUTO("입찰간격")]);

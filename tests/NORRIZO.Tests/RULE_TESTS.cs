@@ -36,12 +36,12 @@ namespace NORRIZO.Tests
                 Assert.Equal(new object[] { 520, "최고가", 280, "7" }, new[] { cmREPAIR[cmPC, pmKW("현재입찰가")], cmREPAIR[cmPC, pmKW("현재예상순위")], cmREPAIR[cmNOTEBOOK, pmKW("현재입찰가")], cmREPAIR[cmNOTEBOOK, pmKW("현재예상순위")] });
                 Assert.True(pmWAIT(() => pmSERVICE_BID("kw-1011") == 520 && pmSERVICE_BID("kw-1012") == 280));
 
-                // 100,000 위로, 70 아래로는 가지 않는다
+                // 100,000 위로, 70 아래로는 가지 않는다 (99,990 + 50 → 100,000, 145 - 80 → 70)
                 lock (pSERVICE.LOG)
                 {
                     pSERVICE.DATA.SelectToken("$..KEYWORDS[?(@.KeywordID=='kw-1011')]")["Bid"] = 99990;
                     ((JObject)pSERVICE.DATA["OTHERS"]["컴퓨터수리"]).Add("http://www.top.example", 100000);
-                    pSERVICE.DATA.SelectToken("$..KEYWORDS[?(@.KeywordID=='kw-1012')]")["Bid"] = 80;
+                    pSERVICE.DATA.SelectToken("$..KEYWORDS[?(@.KeywordID=='kw-1012')]")["Bid"] = 145;
                 }
                 cmREPAIR[cmPC, pmKW("입찰가한도")] = 100000;
                 cmREPAIR[cmPC, pmKW("가감액")] = 50;
