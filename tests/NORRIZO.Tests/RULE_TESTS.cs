@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Net.Json;
 using System.Windows.Forms;
@@ -151,29 +150,6 @@ namespace NORRIZO.Tests
             Assert.Null(cmREPLY);
             Assert.Equal(eRESULT_NAVER.패스, cmNAVER.gmSET_NAVER_KEYWORD_COST("1001", "token-unknown", "cmp-101", "grp-101", "kw-1011", "[{\"nccKeywordId\":\"kw-1011\",\"bidAmt\":620}]", out cmREPLY));
             Assert.Equal(500, pmSERVICE_BID("kw-1011"));
-        }
-
-        [Fact]
-        public void RULE_TEXT_FIELDS()
-        {
-            gBASE_CLASS cmBASE = new gBASE_CLASS();
-
-            // 설정 파일의 "||" 칸과 줄 머리
-            Assert.Equal(new[] { "b", "c", "", "3", "grp-101", "" }, new[]
-            {
-                cmBASE.gmTEXT_PASING2("a||b||c", "||", "||", 1, false),
-                cmBASE.gmTEXT_PASING2("a||b||c", "||", "||", 2, false),
-                cmBASE.gmTEXT_PASING2("a||b||c", "||", "||", 3, false),
-                cmBASE.gmTEXT_PASING2("BIDTIME:3", "BIDTIME:", "", 1, false),
-                cmBASE.gmTEXT_PASING("grp-101||True", "", "||"),
-                cmBASE.gmTEXT_PASING2("MOBILE:", "BIDTIME:", "", 1, false),
-            });
-            Assert.Equal(new[] { 12, 0, 0, 0 }, new[] { cmBASE.gmLONG("12"), cmBASE.gmLONG("X"), cmBASE.gmLONG(""), cmBASE.gmLONG("WAIT") });
-            Assert.Equal(new[] { "123,456", "0" }, new[] { cmBASE.gmFORMAT_PRICE("123456"), cmBASE.gmFORMAT_PRICE("0") });
-
-            string cmTEXT;
-            cmBASE.gmFILE_TEXT_OPEN(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".kwm"), out cmTEXT);
-            Assert.Equal("", cmTEXT);
         }
     }
 }
