@@ -6,7 +6,9 @@ ROOT="$(cd "$(dirname "$0")/.." && pwd)"
 RUN="$ROOT/run"
 OUT="$ROOT/src/bin/Release/net48"
 
-dotnet build "$ROOT/NORRIZO.sln" -c Release -nologo -v q -clp:ErrorsOnly >&2
+for PROJECT in src/NORRIZO.csproj stubs/SERVICES/SERVICES.csproj stubs/Updater/Updater.csproj; do
+    dotnet build "$ROOT/$PROJECT" -c Release -nologo -v q -clp:ErrorsOnly >&2
+done
 PORT="${NORRIZO_PORT:-$(python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')}"
 URL="http://127.0.0.1:$PORT"
 

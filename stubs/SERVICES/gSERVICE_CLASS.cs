@@ -23,6 +23,9 @@ namespace SERVICES
     ///-------------------------------------------------------------------------
     public class gSERVICE_CLASS
     {
+        //광고주 아래 키워드의 경로
+        private const string cKEYWORDS = "CAMPAIGNS[*].GROUPS[*].KEYWORDS[*]";
+
         private readonly HttpListener pLISTENER = new HttpListener();
 
         //순위 작업 : 작업번호 → 사이트, 영역, 키워드들
@@ -144,7 +147,7 @@ namespace SERVICES
             }
 
             JToken cmGROUP = cmCUSTOMER.SelectTokens("CAMPAIGNS[*].GROUPS[*]").FirstOrDefault(g => (string)g["GroupID"] == iFORM["gid"]);
-            JToken cmKEYWORD = cmCUSTOMER.SelectTokens("CAMPAIGNS[*].GROUPS[*].KEYWORDS[*]").FirstOrDefault(k => (string)k["KeywordID"] == iFORM["data"]);
+            JToken cmKEYWORD = cmCUSTOMER.SelectTokens(cKEYWORDS).FirstOrDefault(k => (string)k["KeywordID"] == iFORM["data"]);
             if (iFILE == "get_hour_rank.php")
             {
                 return pmOK(cmKEYWORD == null ? new JArray() : new JArray(new JObject(new JProperty("avgRnk", pmRANK(cmKEYWORD, 15)))));
@@ -241,7 +244,7 @@ namespace SERVICES
             int cmPLACES = cmFOUND[1] == "MPL" ? 5 : 15;
             foreach (string cmNAME in cmFOUND.Skip(2))
             {
-                JToken cmKEYWORD = this.DATA.SelectTokens("CUSTOMERS[*].CAMPAIGNS[*].GROUPS[*].KEYWORDS[*]").FirstOrDefault(k =>
+                JToken cmKEYWORD = this.DATA.SelectTokens("CUSTOMERS[*]." + cKEYWORDS).FirstOrDefault(k =>
                     (string)k["keyword"] == cmNAME && ((string)pmGROUP_OF(k)["PcKey"] == cmFOUND[0] || (string)pmGROUP_OF(k)["MobileKey"] == cmFOUND[0]));
                 int cmRANK = cmKEYWORD == null ? 0 : pmRANK(cmKEYWORD, cmPLACES);
                 string cmFLAG = cmKEYWORD != null && (string)cmKEYWORD["Display"] == "On" ? "1" : "0";
@@ -279,7 +282,7 @@ namespace SERVICES
                 return "{\"code\":401,\"title\":\"Unauthorized\"}";
             }
 
-            IEnumerable<JToken> cmKEYWORDS = cmCUSTOMER.SelectTokens("CAMPAIGNS[*].GROUPS[*].KEYWORDS[*]");
+            IEnumerable<JToken> cmKEYWORDS = cmCUSTOMER.SelectTokens(cKEYWORDS);
             JArray cmREPLY = new JArray();
             if (iPATH == "/api/ncc/campaigns")
             {
@@ -351,7 +354,7 @@ namespace SERVICES
         private List<Tuple<JToken, string, int>> pmBIDDERS(string iKEYWORD)
         {
             List<Tuple<JToken, string, int>> cmBIDDERS = new List<Tuple<JToken, string, int>>();
-            foreach (JToken cmKEYWORD in this.DATA.SelectTokens("CUSTOMERS[*].CAMPAIGNS[*].GROUPS[*].KEYWORDS[*]"))
+            foreach (JToken cmKEYWORD in this.DATA.SelectTokens("CUSTOMERS[*]." + cKEYWORDS))
             {
                 if ((string)cmKEYWORD["keyword"] == iKEYWORD && (string)cmKEYWORD["Display"] == "On")
                 {

@@ -152,7 +152,7 @@ namespace NORRIZO.Tests
                 cmROW = pmROW(cmGRID, "노트북수리");
                 Assert.Equal(new object[] { true, 1, 10000, 10 }, new[] { cmGRID[cmROW, pmKW("입찰체크")], cmGRID[cmROW, pmKW("희망순위")], cmGRID[cmROW, pmKW("입찰가한도")], cmGRID[cmROW, pmKW("가감액")] });
                 Assert.Equal(new object[] { 7, true }, new[] { cmAUTO[2, pmAUTO("입찰간격")], cmAUTO[2, pmAUTO("모바일")] });
-                Assert.Contains("grp-101||True", File.ReadAllText(Path.Combine(pRUN_PATH, "set", "1001.kwm")));
+                Assert.Contains("grp-101||True", pmSET_FILE("1001.kwm"));
                 cmFORM.Dispose();
             });
         }
@@ -312,7 +312,7 @@ namespace NORRIZO.Tests
                 Assert.Contains("변경할 희망순위를 입력해 주세요.", pmDIALOGS(() => pmCALL(cmFORM, "B_CHANGE_RANK_ALL_Click", null, EventArgs.Empty), "확인=5").Single());
                 Assert.Equal(new object[] { 5, 1, 5 }, new[] { "컴퓨터수리", "노트북수리", "데이터복구" }.Select(k => cmGRID[pmROW(cmGRID, k), pmKW("희망순위")]));
                 Assert.Equal(5, cmOTHER[1, pmKW("희망순위")]);
-                Assert.Contains("kw-1011||True||5||10000||10", File.ReadAllText(Path.Combine(pRUN_PATH, "set", "grp-101.kwm")));
+                Assert.Contains("kw-1011||True||5||10000||10", pmSET_FILE("grp-101.kwm"));
 
                 // 현재그룹만
                 pmSET_FIELD(cmFORM, "D_GRID", cmOTHER);
@@ -334,7 +334,7 @@ namespace NORRIZO.Tests
                 C1FlexGrid cmGRID = pmKEYWORD_GRID(cmFORM, "grp-101");
                 Assert.Equal(1230, cmGRID[1, pmKW("입찰가한도")]);
                 Assert.Equal(1230, pmKEYWORD_GRID(cmFORM, "grp-102")[2, pmKW("입찰가한도")]);
-                Assert.Contains("||1||1230||10", File.ReadAllText(Path.Combine(pRUN_PATH, "set", "grp-102.kwm")));
+                Assert.Contains("||1||1230||10", pmSET_FILE("grp-102.kwm"));
                 cmFORM.Dispose();
             });
         }
@@ -384,7 +384,7 @@ namespace NORRIZO.Tests
                 cmVIEW.EndEdit();
 
                 Assert.Equal(new object[] { 1230, 15 }, new[] { cmGRID[cmROW, pmKW("입찰가한도")], cmGRID[cmROW, pmKW("희망순위")] });
-                Assert.Contains("kw-1011||True||15||1230||10", File.ReadAllText(Path.Combine(pRUN_PATH, "set", "grp-101.kwm")));
+                Assert.Contains("kw-1011||True||15||1230||10", pmSET_FILE("grp-101.kwm"));
                 cmFORM.Dispose();
             });
         }
@@ -535,7 +535,7 @@ namespace NORRIZO.Tests
 
                 Assert.Single(pmRECEIVED("/bid2/budget.php  uid=client1&cid=1001 "));
                 Assert.Single(pmRECEIVED("/bid2/keyword_list.php  uid=client1&cid=1001&gid=grp-101 "));
-                Assert.Equal("grp-101||True\n", File.ReadAllText(Path.Combine(pRUN_PATH, "set", "1001.kwm")));
+                Assert.Equal("grp-101||True\n", pmSET_FILE("1001.kwm"));
             });
         }
 
@@ -568,7 +568,7 @@ namespace NORRIZO.Tests
                 Assert.True(pmFIELD<RadioButton>(cmFORM, "B_CK_MAXBID").Checked);
                 Assert.Equal("30", pmFIELD<TextBox>(cmFORM, "I_TXT_PLUS").Text);
                 Assert.Equal(1, pmFIELD<ComboBox>(cmFORM, "I_CB_SVR").SelectedIndex);
-                Assert.Contains("||5||2500||", File.ReadAllText(Path.Combine(pRUN_PATH, "set", "grp-101.kwm")));
+                Assert.Contains("||5||2500||", pmSET_FILE("grp-101.kwm"));
 
                 CheckBox cmONCE = pmFIELD<CheckBox>(cmFORM, "B_CK_ONCE_BIDDING");
                 CheckBox cmZERO = pmFIELD<CheckBox>(cmFORM, "B_CK_0RANK");

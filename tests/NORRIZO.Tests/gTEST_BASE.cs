@@ -115,13 +115,9 @@ namespace NORRIZO.Tests
             {
                 File.Copy(cmFILE, Path.Combine(pRUN_PATH, Path.GetFileName(cmFILE)), true);
             }
-            File.WriteAllText(Path.Combine(pRUN_PATH, "NORRIZO.exe.config"),
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><configSections><sectionGroup name=\"applicationSettings\" type=\"System.Configuration.ApplicationSettingsGroup, System\">"
-                + "<section name=\"NORRIZO.Properties.Settings\" type=\"System.Configuration.ClientSettingsSection, System\" /></sectionGroup></configSections>"
-                + "<applicationSettings><NORRIZO.Properties.Settings>"
-                + "<setting name=\"SET_API_DOMAIN\" serializeAs=\"String\"><value>" + pURL + "/bid2/</value></setting>"
-                + "<setting name=\"SET_NV_URL\" serializeAs=\"String\"><value>" + pURL + "/kw/</value></setting>"
-                + "</NORRIZO.Properties.Settings></applicationSettings></configuration>");
+            // 빌드된 설정 파일의 서비스 주소를 대체 서비스로 바꾼다
+            File.WriteAllText(Path.Combine(pRUN_PATH, "NORRIZO.exe.config"), File.ReadAllText(Path.Combine(cBASE, "NORRIZO.exe.config"))
+                .Replace("https://api.bidservice.example", pURL).Replace("http://rank2.rankcheck.example", pURL).Replace("https://demo.searchad.naver.com", pURL));
 
             ProcessStartInfo cmINFO = new ProcessStartInfo("mono", "NORRIZO.exe" + (iARGUMENT == null ? "" : " \"" + iARGUMENT + "\""));
             cmINFO.WorkingDirectory = pRUN_PATH;
@@ -202,6 +198,14 @@ namespace NORRIZO.Tests
         /// <summary>
         ///   조건이 될 때까지 이벤트를 처리하며 기다림
         /// </summary>
+        /// <summary>
+        ///   작업 폴더 set 의 파일 글자
+        /// </summary>
+        protected string pmSET_FILE(string iNAME)
+        {
+            return File.ReadAllText(Path.Combine(pRUN_PATH, "set", iNAME));
+        }
+
         protected static bool pmWAIT(Func<bool> iCONDITION, int iTIMEOUT = 10000)
         {
             Stopwatch cmWATCH = Stopwatch.StartNew();
