@@ -26,8 +26,17 @@ namespace NORRIZO.Tests
                 // 사용자가 하듯 프로그램을 실행하면 작업 폴더의 Updater.exe 가 실행된다
                 pmSTART_SERVICE();
                 File.Copy(Path.Combine(cBASE, "Updater.exe"), Path.Combine(pRUN_PATH, "Updater.exe"));
-                string cmOUTPUT = pmRUN_PROGRAM(null, o => o.Contains("Updater.exe"));
+                // pmINIT 의 기본 가감액 10 은 곧바로 사용자 설정으로 저장된다
+                Func<string> cmUSER_CONFIG = delegate ()
+                {
+                    string cmHOME = Path.Combine(pRUN_PATH, "home");
+                    string cmFILE = Directory.Exists(cmHOME) ? Directory.GetFiles(cmHOME, "user.config", SearchOption.AllDirectories).FirstOrDefault() : null;
+                    string cmTEXT = cmFILE == null ? "" : File.ReadAllText(cmFILE).Replace("\r", "");
+                    return cmTEXT.Contains("</configuration>") ? cmTEXT : null;
+                };
+                string cmOUTPUT = pmRUN_PROGRAM(null, o => o.Contains("Updater.exe") && cmUSER_CONFIG() != null);
                 Assert.Contains("Updater.exe 실행됨 : " + pRUN_PATH, cmOUTPUT);
+                Assert.Contains("<setting name=\"SET_BIDTYPE_PLUS\" serializeAs=\"String\">\n    <value>10</value>", cmUSER_CONFIG());
 
                 Form1 cmFORM = pmNEW_FORM();
                 Assert.Equal("네이버자동입찰_API VER : " + cmFORM.ProductVersion, cmFORM.Text);

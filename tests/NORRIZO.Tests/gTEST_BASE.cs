@@ -124,6 +124,8 @@ namespace NORRIZO.Tests
             cmINFO.UseShellExecute = false;
             cmINFO.RedirectStandardOutput = true;
             cmINFO.EnvironmentVariables["MONO_IOMAP"] = "all";
+            // 사용자 설정(user.config)은 작업 폴더 안의 HOME 에 쓰인다
+            cmINFO.EnvironmentVariables["HOME"] = Path.Combine(pRUN_PATH, "home");
 
             List<string> cmOUTPUT = new List<string>();
             using (Process cmPROCESS = Process.Start(cmINFO))
