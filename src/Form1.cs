@@ -401,9 +401,10 @@ namespace NORRIZO
                             this.B_BID.Text = "입찰 중지";
                             B_BID_Click(null, null);
                         }
-                        else if (cds.lpData == "BID_START")
+                        else if (cds.lpData == "BID_START" && this.pBOOL_BIDDING == false)
                         {                            
-                            // BID_START starts bidding without B_BID_Click. With pSECOND at
+                            // BID_START starts bidding without B_BID_Click. Like B_BID_Click, it
+                            // starts nothing while a run is in progress. With pSECOND at
                             // pBID_INTERVAL, the next tick exceeds it and the run begins one tick
                             // later with iFROM_BUTTON false. The last-bid and first-place columns
                             // are therefore not reset.
@@ -1695,6 +1696,7 @@ namespace NORRIZO
                     {
                         MessageBox.Show(this, "입찰중에는 동기화 할 수 없습니다.", pAPP_NAME, MessageBoxButtons.OK);
                     }
+                    this.D_GRID_SITE.Redraw = true;
                     this.pBOOL_PASING = false;
                     return;
                 }
@@ -1770,6 +1772,7 @@ namespace NORRIZO
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(this, ex.ToString(), pAPP_NAME);                
+                this.D_GRID_SITE.Redraw = true;
                 this.pBOOL_PASING = false;
             }
         }
@@ -2042,7 +2045,7 @@ namespace NORRIZO
                 this.D_PN_RANK.BringToFront();
                 this.D_RANK_KEYWORD.Text = pKEYWORD;
 
-                string mURL = NORRIZO.Properties.Settings.Default.SET_RANK_LOG_URL + pKEYWORD;
+                string mURL = NORRIZO.Properties.Settings.Default.SET_RANK_LOG_URL + gBASE_CLASS.gmURL_ENCODE(pKEYWORD);
                 string mHTML = gBASE_CLASS.gmHTTP_REQUEST_GET(mURL);
 
                 this.D_TEXT_RANK.Text = "";
@@ -2275,7 +2278,12 @@ namespace NORRIZO
                     if (this.gBASE_CLASS.gmFLEXGRID_CHECK_TRUE(mGRID, (int)eLIST_KEYWORD.입찰체크) == false)
                     {
                         // This goes to pmAUTO_BIDDING_STOP. pBID_ROW has already moved on, so the
-                        // next timer run takes the following group.
+                        // next timer run takes the following group. In once mode, when no checked
+                        // group follows, the caption goes idle so the timer is not restarted.
+                        if (B_CK_ONCE_BIDDING.Checked && this.gBASE_CLASS.gmFLEXGRID_CHECK_TRUE(D_GRID_AUTO_GROUP, (int)eLIST_AUTO_GROUP.입찰여부, pBID_ROW + 1) == false)
+                        {
+                            this.B_BID.Text = "입찰 시작";
+                        }
                         break;
                     }
 
@@ -3114,9 +3122,9 @@ namespace NORRIZO
                     }
 
                     //1회만 입찰하기
-                    if (B_CK_ONCE_BIDDING.Checked && pBID_ROW >= this.D_GRID_AUTO_GROUP.Rows.Count - 1)
+                    if (B_CK_ONCE_BIDDING.Checked && this.gBASE_CLASS.gmFLEXGRID_CHECK_TRUE(D_GRID_AUTO_GROUP, (int)eLIST_AUTO_GROUP.입찰여부, pBID_ROW + 1) == false)
                     {
-                        // In once mode, bidding ends after the last row has been bid.
+                        // In once mode, bidding ends after the last checked group has been bid.
                         D_TIMER.Enabled = false;
                         this.B_BID.Text = "입찰 시작";
                     }

@@ -265,12 +265,12 @@ namespace NORRIZO
 
         ///=========================================================================
         /// <summary>
-        ///   열에 체크된 데이터 행이 하나라도 있는지
+        ///   열에 체크된 데이터 행이 하나라도 있는지 (iSTART_ROW 행부터)
         /// </summary>
         ///-------------------------------------------------------------------------
-        public bool gmFLEXGRID_CHECK_TRUE(C1FlexGrid iGRID, int iCOL)
+        public bool gmFLEXGRID_CHECK_TRUE(C1FlexGrid iGRID, int iCOL, int iSTART_ROW = 1)
         {
-            for (int cmROW = 1; cmROW < iGRID.Rows.Count; cmROW++)
+            for (int cmROW = iSTART_ROW; cmROW < iGRID.Rows.Count; cmROW++)
             {
                 if (gmGET_GRID_CHECK(iGRID, cmROW, iCOL))
                 {

@@ -57,8 +57,8 @@ namespace NORRIZO
                 cmSRD.Close(); cmHTTP_RES.Close();
 
                 // An error page that contains this text still gets parsed below. The method
-                // returns 로그아웃 only when that parse does not throw. If the parse throws, the catch
-                // returns 성공 unless the message contains "권한이".
+                // returns 로그아웃 whether or not that parse throws, unless the exception text
+                // contains "권한이".
                 if (cmHTML.IndexOf("HTTP 500 내부 서버 오류") > -1) { cmRET = eRESULT_NAVER.로그아웃; }
 
                 cmJSON_OBJ = cmPARSER.Parse(cmHTML);
@@ -69,9 +69,10 @@ namespace NORRIZO
             }
             catch (Exception cmER)
             {
-                // cmRET starts as 성공, so any exception without "권한이" in its text returns 성공 with a
-                // null oJSON_OBJ. Callers must check oJSON_OBJ for null as well as the status.
+                // Any other exception returns 패스 with a null oJSON_OBJ, as a failed bid change
+                // does.
                 if (cmER.ToString().IndexOf("권한이") > -1) { cmRET = eRESULT_NAVER.인증만료; }
+                else if (cmRET == eRESULT_NAVER.성공) { cmRET = eRESULT_NAVER.패스; }
 
                 pmBASE_CLASS.gmCONSOLE_WRITE("gmGET_NAVER_CAMPAIGN ERR : " + cmER.Message);
 
@@ -130,6 +131,7 @@ namespace NORRIZO
             catch (Exception cmER)
             {
                 if (cmER.ToString().IndexOf("권한이") > -1) { cmRET = eRESULT_NAVER.인증만료; }
+                else if (cmRET == eRESULT_NAVER.성공) { cmRET = eRESULT_NAVER.패스; }
 
                 pmBASE_CLASS.gmCONSOLE_WRITE("gmGET_NAVER_KEYWORD ERR : " + cmER.Message);
 
@@ -149,6 +151,7 @@ namespace NORRIZO
             eRESULT_NAVER cmRET = eRESULT_NAVER.성공;
             JsonObject cmJSON_OBJ = null;
             JsonTextParser cmPARSER = new JsonTextParser();
+            int cmRETRY = 0;
 
             while (true)
             {
@@ -160,9 +163,9 @@ namespace NORRIZO
                     // "PL" picks the PC channel, and iREG is used only there. Any other value,
                     // including null, picks the mobile channel with an empty regionalCode.
                     if (iPC_MOBILE == "PL")
-                    { cmURL = Properties.Settings.Default.SET_SEARCHAD_URL + "/api/ncc/keywords/preview?keyword=" + iKEYWORD_NAME + "&regionalCode=" + iREG + "&channelAlias=naver.search.pc.pl"; }
+                    { cmURL = Properties.Settings.Default.SET_SEARCHAD_URL + "/api/ncc/keywords/preview?keyword=" + pmBASE_CLASS.gmURL_ENCODE(iKEYWORD_NAME) + "&regionalCode=" + iREG + "&channelAlias=naver.search.pc.pl"; }
                     else
-                    { cmURL = Properties.Settings.Default.SET_SEARCHAD_URL + "/api/ncc/keywords/preview?keyword=" + iKEYWORD_NAME + "&regionalCode=&channelAlias=mnaver.tab.m.all"; }
+                    { cmURL = Properties.Settings.Default.SET_SEARCHAD_URL + "/api/ncc/keywords/preview?keyword=" + pmBASE_CLASS.gmURL_ENCODE(iKEYWORD_NAME) + "&regionalCode=&channelAlias=mnaver.tab.m.all"; }
 
                     HttpWebRequest cmHTTP_REQ = (HttpWebRequest)HttpWebRequest.Create(string.Format(cmURL));
                     cmHTTP_REQ.Method = "GET";
@@ -189,16 +192,16 @@ namespace NORRIZO
                 catch (Exception cmER)
                 {
                     // Only this method retries. A parse-style failure ("형식이 잘못되었습니다") waits 3
-                    // seconds through gmTIMER_DOEVENT, then repeats the same request. The loop has
-                    // no retry limit, so it ends only when a call succeeds or when some other
-                    // exception reaches the return below.
-                    if (cmER.ToString().IndexOf("형식이 잘못되었습니다") > -1)
+                    // seconds through gmTIMER_DOEVENT, then repeats the same request, at most 3
+                    // times; after that it reaches the return below like any other exception.
+                    if (cmER.ToString().IndexOf("형식이 잘못되었습니다") > -1 && cmRETRY++ < 3)
                     { pmBASE_CLASS.gmTIMER_DOEVENT(3000); continue; }
 
                     // Only the first matching test applies: "권한이" gives 인증만료, "Too Many" gives 패스,
-                    // and anything else keeps 성공 with a null result.
+                    // and anything else gives 패스 with a null result unless 로그아웃 was already found.
                     if (cmER.ToString().IndexOf("권한이") > -1) { cmRET = eRESULT_NAVER.인증만료; }
                     else if (cmER.ToString().IndexOf("Too Many") > -1) { cmRET = eRESULT_NAVER.패스; }
+                    else if (cmRET == eRESULT_NAVER.성공) { cmRET = eRESULT_NAVER.패스; }
 
                     pmBASE_CLASS.gmCONSOLE_WRITE("gmGET_NAVER_RANK ERR : " + cmER.Message);
 

@@ -14,21 +14,29 @@ namespace System.Net.Json
     {
         ///=========================================================================
         /// <summary>
-        ///   JSON 글자를 해석한다. JSON 이 아니면 예외.
+        ///   JSON 글자를 해석한다. JSON 이 아니면 FormatException ("형식이 잘못되었습니다").
         /// </summary>
         ///-------------------------------------------------------------------------
         public JsonObject Parse(string iTEXT)
         {
-            using (JsonTextReader cmREADER = new JsonTextReader(new StringReader(iTEXT)))
+            try
             {
-                // 날짜처럼 보이는 문자열도 문자열 그대로 둔다
-                cmREADER.DateParseHandling = DateParseHandling.None;
-                JToken cmTOKEN = JToken.ReadFrom(cmREADER);
-                if (cmREADER.Read())
+                using (JsonTextReader cmREADER = new JsonTextReader(new StringReader(iTEXT)))
                 {
-                    throw new JsonReaderException("JSON 뒤에 다른 글자가 있습니다.");
+                    // 날짜처럼 보이는 문자열도 문자열 그대로 둔다
+                    cmREADER.DateParseHandling = DateParseHandling.None;
+                    JToken cmTOKEN = JToken.ReadFrom(cmREADER);
+                    if (cmREADER.Read())
+                    {
+                        throw new JsonReaderException("JSON 뒤에 다른 글자가 있습니다.");
+                    }
+                    return pmCONVERT(cmTOKEN);
                 }
-                return pmCONVERT(cmTOKEN);
+            }
+            catch (JsonReaderException cmER)
+            {
+                // 순위 호출(gmGET_NAVER_RANK)은 이 글자로 해석 실패를 알아보고 다시 묻는다
+                throw new FormatException("JSON 형식이 잘못되었습니다. " + cmER.Message, cmER);
             }
         }
 

@@ -222,6 +222,19 @@ namespace NORRIZO.Tests
                 Assert.Empty(pmRECEIVED("gid=grp-102&data"));
                 Assert.Contains(pmRECEIVED("kw_bid_update_b.php"), l => l.Contains("kw-1011|컴퓨터수리|510|0|1|510|" + cmFORM.ProductVersion));
                 Assert.Equal(700, pmSERVICE_BID("kw-1013"));
+
+                // 1회만 입찰 : 마지막 그룹이 입찰 체크 안 됨, 또는 그 그룹에 입찰할 키워드가 없어도 멈춤
+                cmAUTO[2, pmAUTO("입찰여부")] = false;
+                pmCALL(cmFORM, "B_BID_Click", cmBID, EventArgs.Empty);
+                Assert.Equal("입찰 시작", cmBID.Text);
+                cmAUTO[2, pmAUTO("입찰여부")] = true;
+                for (int cmKEYWORD = 1; cmKEYWORD < cmGRID.Rows.Count; cmKEYWORD++)
+                {
+                    cmGRID[cmKEYWORD, pmKW("입찰체크")] = false;
+                }
+                pmCALL(cmFORM, "B_BID_Click", cmBID, EventArgs.Empty);
+                Assert.True(pmWAIT(() => cmBID.Text == "입찰 시작", 20000));
+                Assert.False(pmFIELD<Timer>(cmFORM, "D_TIMER").Enabled);
                 cmFORM.Dispose();
             });
         }
@@ -655,6 +668,27 @@ namespace NORRIZO.Tests
             Assert.Equal("http://www.pc-repair.example", ((System.Net.Json.JsonObjectCollection)cmADS[3])["site"].GetValue());
             cmNAVER.gmGET_NAVER_RANK("1001", "token-1001", "grp-101", "컴퓨터수리", "", "MPL", out cmREPLY);
             Assert.Equal(5, ((System.Net.Json.JsonArrayCollection)cmREPLY).Count);
+
+            // JSON 이 아닌 화면만 오면 몇 번 다시 묻고 돌아온다 (여섯 번째부터는 JSON)
+            int cmPAGES = 0;
+            System.Net.HttpListener cmPAGE = new System.Net.HttpListener();
+            cmPAGE.Prefixes.Add("http://127.0.0.1:" + pmFREE_PORT() + "/");
+            cmPAGE.Start();
+            new System.Threading.Thread(delegate ()
+            {
+                while (cmPAGE.IsListening)
+                {
+                    System.Net.HttpListenerContext cmCTX = cmPAGE.GetContext();
+                    byte[] cmBUF = System.Text.Encoding.UTF8.GetBytes(++cmPAGES > 5 ? "[]" : "<html>다시 로그인 해 주세요.</html>");
+                    cmCTX.Response.OutputStream.Write(cmBUF, 0, cmBUF.Length);
+                    cmCTX.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+            Properties.Settings.Default["SET_SEARCHAD_URL"] = cmPAGE.Prefixes.First().TrimEnd('/');
+            cmNAVER.gmGET_NAVER_RANK("1001", "token-1001", "grp-101", "컴퓨터수리", "", "PL", out cmREPLY);
+            Assert.Null(cmREPLY);
+            Assert.Equal(4, cmPAGES);
+            Properties.Settings.Default["SET_SEARCHAD_URL"] = pURL;
 
             // 입찰가 변경은 입찰 서비스에서도 보인다
             Assert.Equal(eRESULT_NAVER.성공, cmNAVER.gmSET_NAVER_KEYWORD_COST("1001", "token-1001", "cmp-101", "grp-101", "kw-1011", "[{\"nccKeywordId\":\"kw-1011\",\"bidAmt\":620}]", out cmREPLY));

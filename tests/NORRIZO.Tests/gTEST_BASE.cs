@@ -85,10 +85,7 @@ namespace NORRIZO.Tests
 
         protected void pmSTART_SERVICE()
         {
-            TcpListener cmFREE = new TcpListener(IPAddress.Loopback, 0);
-            cmFREE.Start();
-            int cmPORT = ((IPEndPoint)cmFREE.LocalEndpoint).Port;
-            cmFREE.Stop();
+            int cmPORT = pmFREE_PORT();
 
             pSERVICE = new gSERVICE_CLASS(Path.Combine(cBASE, "DATA.json"));
             pSERVICE.gmSTART(cmPORT);
@@ -102,6 +99,18 @@ namespace NORRIZO.Tests
 
             pRUN_PATH = Path.Combine(Path.GetTempPath(), "NORRIZO_TEST_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(pRUN_PATH, "set"));
+        }
+
+        /// <summary>
+        ///   127.0.0.1 의 빈 포트
+        /// </summary>
+        protected static int pmFREE_PORT()
+        {
+            TcpListener cmFREE = new TcpListener(IPAddress.Loopback, 0);
+            cmFREE.Start();
+            int cmPORT = ((IPEndPoint)cmFREE.LocalEndpoint).Port;
+            cmFREE.Stop();
+            return cmPORT;
         }
 
         ///=========================================================================
