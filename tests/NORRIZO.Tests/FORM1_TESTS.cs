@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net.Json;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using C1.Win.C1Command;
@@ -13,13 +14,13 @@ namespace NORRIZO.Tests
 {
     ///=========================================================================
     /// <summary>
-    ///   작업마다 짧은 시험 하나 : 프로그램이 연결한 대로 Form1 을 움직이고 결과를 본다
+    ///   사용자가 하는 일마다 짧은 시험 하나 : 프로그램이 연결한 대로 Form1 을 움직이고 결과를 본다
     /// </summary>
     ///-------------------------------------------------------------------------
-    public class JOB_TESTS : gTEST_BASE
+    public class FORM1_TESTS : gTEST_BASE
     {
         [Fact]
-        public void JOB01_START()
+        public void START()
         {
             pmUI(delegate ()
             {
@@ -48,7 +49,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB02_LOGIN()
+        public void LOGIN()
         {
             pmUI(delegate ()
             {
@@ -82,7 +83,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB03_PICK_AGENCY_ACCOUNT()
+        public void PICK_AGENCY_ACCOUNT()
         {
             pmUI(delegate ()
             {
@@ -102,7 +103,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB04_ACCOUNT_SYNC()
+        public void ACCOUNT_SYNC()
         {
             pmUI(delegate ()
             {
@@ -130,7 +131,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB05_GROUP_SYNC()
+        public void GROUP_SYNC()
         {
             pmUI(delegate ()
             {
@@ -167,7 +168,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB06_BALANCE()
+        public void BALANCE()
         {
             pmUI(delegate ()
             {
@@ -191,7 +192,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB07_AUTO_BID()
+        public void AUTO_BID()
         {
             pmUI(delegate ()
             {
@@ -240,7 +241,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB07A_RANK_MODE()
+        public void AUTO_BID_RANK_MODE()
         {
             pmUI(delegate ()
             {
@@ -261,7 +262,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB07B_LIMIT_MODE()
+        public void AUTO_BID_LIMIT_MODE()
         {
             pmUI(delegate ()
             {
@@ -280,7 +281,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB07C_SAMPLE_MODE()
+        public void AUTO_BID_SAMPLE_MODE()
         {
             pmUI(delegate ()
             {
@@ -304,7 +305,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB07D_API_RANK_MODE()
+        public void AUTO_BID_API_RANK_MODE()
         {
             pmUI(delegate ()
             {
@@ -322,7 +323,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB08_CHANGE_TARGET_RANK()
+        public void CHANGE_TARGET_RANK()
         {
             pmUI(delegate ()
             {
@@ -345,7 +346,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB09_CHANGE_MAXCOST()
+        public void CHANGE_MAXCOST()
         {
             pmUI(delegate ()
             {
@@ -362,7 +363,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB10_CELL_BUTTONS()
+        public void CELL_BUTTONS()
         {
             pmUI(delegate ()
             {
@@ -386,7 +387,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB11_EDIT_KEYWORD_CELL()
+        public void EDIT_KEYWORD_CELL()
         {
             pmUI(delegate ()
             {
@@ -412,7 +413,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB12_AUTO_GROUP_LIST()
+        public void AUTO_GROUP_LIST()
         {
             pmUI(delegate ()
             {
@@ -437,7 +438,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB13_SORT_BY_BID()
+        public void SORT_BY_BID()
         {
             pmUI(delegate ()
             {
@@ -460,7 +461,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB14_RANK_POPUP()
+        public void RANK_POPUP()
         {
             pmUI(delegate ()
             {
@@ -482,7 +483,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB15_COPY_KEYWORD()
+        public void COPY_KEYWORD()
         {
             pmUI(delegate ()
             {
@@ -498,7 +499,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB16_SETTINGS_PANEL()
+        public void SETTINGS_PANEL()
         {
             pmUI(delegate ()
             {
@@ -531,7 +532,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB17_OTHER_ACCOUNT()
+        public void OTHER_ACCOUNT()
         {
             pmUI(delegate ()
             {
@@ -547,7 +548,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB18_START_WITH_ARGUMENT()
+        public void START_WITH_ARGUMENT()
         {
             pmUI(delegate ()
             {
@@ -562,7 +563,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB19_MANAGER_COMMANDS()
+        public void MANAGER_COMMANDS()
         {
             pmUI(delegate ()
             {
@@ -613,7 +614,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB20_CLOSE()
+        public void CLOSE()
         {
             pmUI(delegate ()
             {
@@ -633,7 +634,7 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB21_RESIZE()
+        public void RESIZE()
         {
             pmUI(delegate ()
             {
@@ -650,24 +651,24 @@ namespace NORRIZO.Tests
         }
 
         [Fact]
-        public void JOB22_SEARCHAD_API()
+        public void SEARCHAD_API()
         {
             pmSTART_SERVICE();
             gNAVER_CLASS cmNAVER = new gNAVER_CLASS();
-            System.Net.Json.JsonObject cmREPLY;
+            JsonObject cmREPLY;
 
             Assert.Equal(eRESULT_NAVER.성공, cmNAVER.gmGET_NAVER_CAMPAIGN("token-1001", out cmREPLY));
-            Assert.Equal(3, ((System.Net.Json.JsonArrayCollection)cmREPLY).Count);
+            Assert.Equal(3, ((JsonArrayCollection)cmREPLY).Count);
 
             Assert.Equal(eRESULT_NAVER.성공, cmNAVER.gmGET_NAVER_KEYWORD("1001", "token-1001", "cmp-101", "grp-101", out cmREPLY));
-            Assert.Equal("컴퓨터수리", ((System.Net.Json.JsonObjectCollection)((System.Net.Json.JsonArrayCollection)cmREPLY)[0])["keyword"].GetValue());
+            Assert.Equal("컴퓨터수리", ((JsonObjectCollection)((JsonArrayCollection)cmREPLY)[0])["keyword"].GetValue());
 
             Assert.Equal(eRESULT_NAVER.성공, cmNAVER.gmGET_NAVER_RANK("1001", "token-1001", "grp-101", "컴퓨터수리", "", "PL", out cmREPLY));
-            System.Net.Json.JsonArrayCollection cmADS = (System.Net.Json.JsonArrayCollection)cmREPLY;
+            JsonArrayCollection cmADS = (JsonArrayCollection)cmREPLY;
             Assert.Equal(6, cmADS.Count);
-            Assert.Equal("http://www.pc-repair.example", ((System.Net.Json.JsonObjectCollection)cmADS[3])["site"].GetValue());
+            Assert.Equal("http://www.pc-repair.example", ((JsonObjectCollection)cmADS[3])["site"].GetValue());
             cmNAVER.gmGET_NAVER_RANK("1001", "token-1001", "grp-101", "컴퓨터수리", "", "MPL", out cmREPLY);
-            Assert.Equal(5, ((System.Net.Json.JsonArrayCollection)cmREPLY).Count);
+            Assert.Equal(5, ((JsonArrayCollection)cmREPLY).Count);
 
             // JSON 이 아닌 화면만 오면 몇 번 다시 묻고 돌아온다 (여섯 번째부터는 JSON)
             int cmPAGES = 0;
